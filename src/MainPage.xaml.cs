@@ -101,5 +101,21 @@ namespace PhoneApp1
             if (offSetY[i] > 600) offSetY[i] = 0;
             else offSetY[i]+=1;
         }
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            for (int i = 0; i < offSetY.Length; i++)
+            {
+                OffsetY(i);
+                Image hopehely = (Image)FindName("Paddle" + (i + 1));
+                hopehely.SetValue(Canvas.LeftProperty, offSetX[i]);
+                hopehely.SetValue(Canvas.TopProperty, offSetY[i]);
+            }
+            for (int i = 0; move && i < fapelyhekX.Length; i++)
+            {
+                Image fapelyhek = (Image)FindName("Paddle" + (41 + i));
+                fapelyhek.SetValue(Canvas.LeftProperty, fapelyhekX[i]);
+                fapelyhek.SetValue(Canvas.TopProperty, fapelyhekY[i]);
+            }
+        }
     }
 }
