@@ -1,5 +1,6 @@
 // Stand-in for the Windows Phone runtime's Microsoft.Phone namespaces: only the types and members that src/ and its views use.
 using System;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
@@ -17,13 +18,14 @@ namespace Microsoft.Phone.Controls
         // Shows the page whose view stands at that uri in the app's assembly.
         public bool Navigate(Uri source)
         {
-            XElement view = Xaml.Read(Application.Current.GetType().Assembly, source);
+            Assembly app = Application.Current.GetType().Assembly;
+            XElement view = Xaml.Read(app, source);
             if (view == null)
             {
                 NavigationFailed?.Invoke(this, new NavigationFailedEventArgs());
                 return false;
             }
-            Type page = Application.Current.GetType().Assembly.GetType((string)view.Attribute(Xaml.X + "Class"));
+            Type page = app.GetType((string)view.Attribute(Xaml.X + "Class"));
             Content = (FrameworkElement)Activator.CreateInstance(page);
             Navigated?.Invoke(this, new NavigationEventArgs());
             return true;
