@@ -30,7 +30,7 @@ namespace PhoneApp1
             masodperc = 0;
             hoemberido = 0;
             baljobb = 0;
-            timer.Interval = TimeSpan.FromTicks(33);
+            timer.Interval = TimeSpan.FromMilliseconds(33);
             timer.Tick += new EventHandler(timer_Tick);
             rnd = new Random();
             for (int i = 0; i < offSetX.Length; i++)
