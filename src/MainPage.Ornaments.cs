@@ -50,14 +50,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle50.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[9] = Top;
-                fapelyhekY[9] = Left;
+                fapelyhekX[9] = Left;
+                fapelyhekY[9] = Top;
 
-                Paddle50.SetValue(Canvas.LeftProperty, Top);
-                Paddle50.SetValue(Canvas.TopProperty, Left);
+                Paddle50.SetValue(Canvas.LeftProperty, Left);
+                Paddle50.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -81,14 +81,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle49.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[8] = Top;
-                fapelyhekY[8] = Left;
+                fapelyhekX[8] = Left;
+                fapelyhekY[8] = Top;
 
-                Paddle49.SetValue(Canvas.LeftProperty, Top);
-                Paddle49.SetValue(Canvas.TopProperty, Left);
+                Paddle49.SetValue(Canvas.LeftProperty, Left);
+                Paddle49.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -113,14 +113,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle48.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[7] = Top;
-                fapelyhekY[7] = Left;
+                fapelyhekX[7] = Left;
+                fapelyhekY[7] = Top;
 
-                Paddle48.SetValue(Canvas.LeftProperty, Top);
-                Paddle48.SetValue(Canvas.TopProperty, Left);
+                Paddle48.SetValue(Canvas.LeftProperty, Left);
+                Paddle48.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -145,14 +145,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle47.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[6] = Top;
-                fapelyhekY[6] = Left;
+                fapelyhekX[6] = Left;
+                fapelyhekY[6] = Top;
 
-                Paddle47.SetValue(Canvas.LeftProperty, Top);
-                Paddle47.SetValue(Canvas.TopProperty, Left);
+                Paddle47.SetValue(Canvas.LeftProperty, Left);
+                Paddle47.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -177,14 +177,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle46.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[5] = Top;
-                fapelyhekY[5] = Left;
+                fapelyhekX[5] = Left;
+                fapelyhekY[5] = Top;
 
-                Paddle46.SetValue(Canvas.LeftProperty, Top);
-                Paddle46.SetValue(Canvas.TopProperty, Left);
+                Paddle46.SetValue(Canvas.LeftProperty, Left);
+                Paddle46.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -209,14 +209,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle45.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[4] = Top;
-                fapelyhekY[4] = Left;
+                fapelyhekX[4] = Left;
+                fapelyhekY[4] = Top;
 
-                Paddle45.SetValue(Canvas.LeftProperty, Top);
-                Paddle45.SetValue(Canvas.TopProperty, Left);
+                Paddle45.SetValue(Canvas.LeftProperty, Left);
+                Paddle45.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -241,14 +241,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle44.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[3] = Top;
-                fapelyhekY[3] = Left;
+                fapelyhekX[3] = Left;
+                fapelyhekY[3] = Top;
 
-                Paddle44.SetValue(Canvas.LeftProperty, Top);
-                Paddle44.SetValue(Canvas.TopProperty, Left);
+                Paddle44.SetValue(Canvas.LeftProperty, Left);
+                Paddle44.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -273,14 +273,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle43.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[2] = Top;
-                fapelyhekY[2] = Left;
+                fapelyhekX[2] = Left;
+                fapelyhekY[2] = Top;
 
-                Paddle43.SetValue(Canvas.LeftProperty, Top);
-                Paddle43.SetValue(Canvas.TopProperty, Left);
+                Paddle43.SetValue(Canvas.LeftProperty, Left);
+                Paddle43.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -305,14 +305,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle42.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[1] = Top;
-                fapelyhekY[1] = Left;
+                fapelyhekX[1] = Left;
+                fapelyhekY[1] = Top;
 
-                Paddle42.SetValue(Canvas.LeftProperty, Top);
-                Paddle42.SetValue(Canvas.TopProperty, Left);
+                Paddle42.SetValue(Canvas.LeftProperty, Left);
+                Paddle42.SetValue(Canvas.TopProperty, Top);
             }
         }
 
@@ -337,14 +337,14 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle41.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Top = currentPoint.X - OfSetX;
-                double Left = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - OfSetX;
+                double Top = currentPoint.Y - OfSetY;
 
-                fapelyhekX[0] = Top;
-                fapelyhekY[0] = Left;
+                fapelyhekX[0] = Left;
+                fapelyhekY[0] = Top;
 
-                Paddle41.SetValue(Canvas.LeftProperty, Top);
-                Paddle41.SetValue(Canvas.TopProperty, Left);
+                Paddle41.SetValue(Canvas.LeftProperty, Left);
+                Paddle41.SetValue(Canvas.TopProperty, Top);
             }
         }
         #endregion
