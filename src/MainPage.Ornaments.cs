@@ -33,8 +33,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle50);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle50_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -50,8 +50,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle50.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[9] = Left;
                 fapelyhekY[9] = Top;
@@ -66,8 +66,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle49);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle49_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -81,8 +81,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle49.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[8] = Left;
                 fapelyhekY[8] = Top;
@@ -103,8 +103,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle48);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle48_MouseMove(object sender, MouseEventArgs e)
@@ -113,8 +113,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle48.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[7] = Left;
                 fapelyhekY[7] = Top;
@@ -129,8 +129,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle47);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle47_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -145,8 +145,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle47.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[6] = Left;
                 fapelyhekY[6] = Top;
@@ -167,8 +167,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle46);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle46_MouseMove(object sender, MouseEventArgs e)
@@ -177,8 +177,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle46.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[5] = Left;
                 fapelyhekY[5] = Top;
@@ -199,8 +199,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle45);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle45_MouseMove(object sender, MouseEventArgs e)
@@ -209,8 +209,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle45.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[4] = Left;
                 fapelyhekY[4] = Top;
@@ -231,8 +231,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle44);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle44_MouseMove(object sender, MouseEventArgs e)
@@ -241,8 +241,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle44.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[3] = Left;
                 fapelyhekY[3] = Top;
@@ -263,8 +263,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle43);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle43_MouseMove(object sender, MouseEventArgs e)
@@ -273,8 +273,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle43.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[2] = Left;
                 fapelyhekY[2] = Top;
@@ -289,8 +289,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle42);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle42_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -305,8 +305,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle42.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[1] = Left;
                 fapelyhekY[1] = Top;
@@ -321,8 +321,8 @@ namespace PhoneApp1
             moving = true;
             move = true;
             Point offset = e.GetPosition(Paddle41);
-            OfSetX = offset.X;
-            OfSetY = offset.Y;
+            dragOffsetX = offset.X;
+            dragOffsetY = offset.Y;
         }
 
         private void paddle41_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -337,8 +337,8 @@ namespace PhoneApp1
             {
                 Canvas canvas = (Canvas)Paddle41.Parent;
                 Point currentPoint = e.GetPosition(canvas);
-                double Left = currentPoint.X - OfSetX;
-                double Top = currentPoint.Y - OfSetY;
+                double Left = currentPoint.X - dragOffsetX;
+                double Top = currentPoint.Y - dragOffsetY;
 
                 fapelyhekX[0] = Left;
                 fapelyhekY[0] = Top;

@@ -14,7 +14,7 @@ namespace PhoneApp1
         double[] fapelyhekX = new double[10];
         double[] fapelyhekY = new double[10];
         bool move;
-        double OfSetX, OfSetY;
+        double dragOffsetX, dragOffsetY;
         bool moving = false;
         double baljobb;
         System.Windows.Threading.DispatcherTimer timer = new System.Windows.Threading.DispatcherTimer();
